@@ -1,9 +1,9 @@
 namespace Adapters
 {
 	using System;
-			using System.Diagnostics;
-		using Microsoft.FSharp.Collections;
-	    using Microsoft.FSharp.Core;
+	using System.Diagnostics;
+	using Microsoft.FSharp.Collections;
+	using Microsoft.FSharp.Core;
 	using Microsoft.FSharp.Reflection;
 
 	/// <summary>
