@@ -27,9 +27,9 @@ namespace Adapters
 		{
 			this.convertTo = convertTo;
 		}
-		public override b Invoke(a arg00)
+		public override b Invoke(a value)
 		{
-			return this.convertTo.Invoke(arg00);
+			return this.convertTo.Invoke(value);
 		}
 		
 	}
@@ -48,9 +48,9 @@ namespace Adapters
 		{
 			this.convertFrom = convertFrom;
 		}
-		public override a Invoke(b arg00)
+		public override a Invoke(b value)
 		{
-			return this.convertFrom.Invoke(arg00);
+			return this.convertFrom.Invoke(value);
 		}
 		
 	}
@@ -65,9 +65,9 @@ namespace Adapters
 		{
 			this.filter = filter;
 		}
-		public override bool Invoke(a arg00)
+		public override bool Invoke(a value)
 		{
-			return this.filter.Invoke(arg00);
+			return this.filter.Invoke(value);
 		}
 		
 	}
@@ -85,9 +85,9 @@ namespace Adapters
 		{
 			this.map = map;
 		}
-		public override a Invoke(a arg00)
+		public override a Invoke(a value)
 		{
-			return this.map.Invoke(arg00);
+			return this.map.Invoke(value);
 		}
 		
 	}
@@ -102,9 +102,9 @@ namespace Adapters
 		{
 			this.filter = filter;
 		}
-		public override bool Invoke(a arg00)
+		public override bool Invoke(a value)
 		{
-			return this.filter.Invoke(arg00);
+			return this.filter.Invoke(value);
 		}
 		
 	}

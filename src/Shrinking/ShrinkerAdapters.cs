@@ -22,8 +22,8 @@ namespace Shrinking {
       /// F# callers apply this as a function value; candidates come straight from the arbitrary's
       /// ShrinkerObj.
       /// </summary>
-      public override IEnumerable<object> Invoke(object arg00) {
-        return this.Arbitrary.ShrinkerObj(arg00);
+      public override IEnumerable<object> Invoke(object value) {
+        return this.Arbitrary.ShrinkerObj(value);
       }
     }
   }

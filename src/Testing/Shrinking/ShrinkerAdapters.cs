@@ -11,8 +11,8 @@ namespace Testing.Shrinking {
             /// Runs as an F# function value, handing each loosely typed value straight to the
             /// wrapped arbitrary's untyped shrinker.
             /// </summary>
-            public override System.Collections.Generic.IEnumerable<object> Invoke(object arg00) {
-                return Arbitrary.ShrinkerObj(arg00);
+            public override System.Collections.Generic.IEnumerable<object> Invoke(object value) {
+                return Arbitrary.ShrinkerObj(value);
             }
         }
     }
